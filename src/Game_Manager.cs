@@ -1,0 +1,4 @@
+public class Game_Manager
+{
+    public static bool isLevel_Continue;
+}

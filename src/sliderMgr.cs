@@ -1,0 +1,4 @@
+public class sliderMgr
+{
+    public static int levelIndex;
+}
