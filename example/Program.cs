@@ -7,4 +7,4 @@ var bar = new UnityEngine.UI.Slider();
 var splash = new SplashManager { splash_scene = args[0] == "Splash" };
 splash.gameObject = new() { bar, splash };
 splash.Run();
-System.Console.WriteLine($"{Time.time:F2} s: level {Application.loadedLevel}, bar {bar.value:F2}, continue {Game_Manager.isLevel_Continue}");
+Console.WriteLine($"{Time.time:F2} s: level {Application.loadedLevel}, bar {bar.value:F2}, continue {Game_Manager.isLevel_Continue}");

@@ -47,6 +47,7 @@ public class SplashManager : MonoBehaviour
     {
         if (loading != null && loading.isDone)
         {
+            Time.timeScale = 1.0f;
             DestroyImmediate(gameObject);
         }
     }

@@ -2,5 +2,5 @@
 public class AdsManager
 {
     public static AdsManager Instance = new();
-    public void ShowInterstitial() => System.Console.WriteLine($"{UnityEngine.Time.time:F2} s: interstitial ad");
+    public void ShowInterstitial() => Console.WriteLine($"{UnityEngine.Time.time:F2} s: interstitial ad");
 }

@@ -1,7 +1,5 @@
 // Stand-in for the part of Unity that SplashManager calls.
-using System;
 using System.Collections;
-using System.Collections.Generic;
 using System.Reflection;
 namespace UnityEngine;
 
@@ -12,7 +10,7 @@ public class WaitForSeconds { public int end; public WaitForSeconds(float second
 public class AsyncOperation
 {
     int start = Time.frame;
-    public float progress => Math.Min(1, (Time.frame - start) / 200f);
+    public float progress => (Time.frame - start) / 200f;
     public bool isDone => progress >= 1;
 }
 
